@@ -100,6 +100,21 @@ public partial class Responder : MonoBehaviour
 		
 	}//end of fungsi pertanyaanSelanjutnya
 
+	public void inisiasi(){//fungsi mengambil pertanyaan dari bank soal
+
+		idPertanyaanku = Random.Range(0, arrayPertanyaan.Length);
+		pertanyaanku = arrayPertanyaan[idPertanyaanku];
+		pilihanku1 = jawaban[idPertanyaanku];
+
+		// The other three options of the question, in the order A-D.
+		List<string> pilihanLain = new List<string>{arrayPilihanA[idPertanyaanku], arrayPilihanB[idPertanyaanku], arrayPilihanC[idPertanyaanku], arrayPilihanD[idPertanyaanku]};
+		pilihanLain.Remove(pilihanku1);
+		pilihanku2 = pilihanLain[0];
+		pilihanku3 = pilihanLain[1];
+		pilihanku4 = pilihanLain[2];
+
+	}//end of inisiasi
+
 	public void inisiasiListSalah(){
 
 		// Builds a fresh list each question from the option texts as shown after shuffling,
