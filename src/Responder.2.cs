@@ -39,18 +39,16 @@ public partial class Responder : MonoBehaviour
 		circularSilder.fillAmount += Time.deltaTime / myTimerSlider;
 		myTimerUtama = 30.0f;
 		timerText.text = "00"; 
-		// Each call starts another coroutine, so every question adds one more running timer
-		// routine.
-		StartCoroutine( ieTimerActive ());
 
 		tandaLevel ();//fungsi menandai level
 	
 		Debug.Log ("id pertanyaan :" + idPertanyaan + "");
 
 		
-		// idPertanyaan runs from zero, so the last question is jmlPertanyaan - 1. Anything past
-		// that ends the round.
-		if (idPertanyaan <= (jmlPertanyaan - 1)) { //ini fungsi menentukan pertanyaan selanjutnya
+		// idPertanyaan is the level, so the last question is jmlPertanyaan. Anything past that
+		// ends the round.
+		if (idPertanyaan <= jmlPertanyaan) { //ini fungsi menentukan pertanyaan selanjutnya
+			StartCoroutine( ieTimerActive ());
 
 			//ini adalah fungsi menentukan pertanyaan sample yg akan di kerjakan
 			inisiasi();
@@ -61,7 +59,7 @@ public partial class Responder : MonoBehaviour
 
 			acakpilihan();
 			
-			infoPertanyaan.text = "Pertanyaan " + (idPertanyaan + 1) + " dari " + jmlPertanyaan + " pertanyaan"; //text "pertanyaan x dari y pertanyaan"
+			infoPertanyaan.text = "Pertanyaan " + idPertanyaan + " dari " + jmlPertanyaan + " pertanyaan"; //text "pertanyaan x dari y pertanyaan"
 
 			// Must follow acakpilihan, because it reads the texts the shuffle has just written to
 			// the buttons.
@@ -507,8 +505,10 @@ public partial class Responder : MonoBehaviour
 		myTimerUtama = 30.0f;
 		timerText.text = "00"; 
 		
-		// A new round starts at level 1, in line with the ladder reset below.
+		// A new round starts at level 1, in line with the ladder reset below, and counts its own
+		// right answers.
 		idPertanyaan = 1;
+		acertos = 0;
 
 		animPertanyaan.SetTrigger ("tanya_out");
 		
@@ -523,6 +523,7 @@ public partial class Responder : MonoBehaviour
 		altPilihku = Random.Range(1,7);
 		Debug.Log ("alt pilihku =" + altPilihku + "");
 		acakpilihan();
+		infoPertanyaan.text = "Pertanyaan " + idPertanyaan + " dari " + jmlPertanyaan + " pertanyaan";
 		
 		inisiasiListSalah();//ini adalah fungsi menentukan salah satu pilihan yang salah
 		

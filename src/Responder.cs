@@ -221,8 +221,7 @@ public partial class Responder : MonoBehaviour {
 		// lifeline. list must be filled by inisiasiListSalah first.
 		idnumSalah = UnityEngine.Random.Range (0, 3);
 		salahPilihan = list[idnumSalah];
-		// idPertanyaan starts at 1 here, so the first label already reads question 2.
-		infoPertanyaan.text = "Pertanyaan " + (idPertanyaan + 1).ToString ()+" dari "+jmlPertanyaan.ToString()+" pertanyaan";
+		infoPertanyaan.text = "Pertanyaan " + idPertanyaan.ToString ()+" dari "+jmlPertanyaan.ToString()+" pertanyaan";
 
 		badanPemainGO = GameObject.Find("badanPemain") ;
 		playprefPemain = PlayerPrefs.GetInt("pemainPrefs");
@@ -300,6 +299,7 @@ public partial class Responder : MonoBehaviour {
 	}
     public void btnJawabSiapNo()
     {
+		keluar();
     }
    
 
