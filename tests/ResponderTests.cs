@@ -29,6 +29,9 @@ public class ResponderTests
 	string HurufSalah() => huruf.First(h => Pilihan(h).text != Benar());
 	string TeksHost() => GameObject.Find("text awal tanya").GetComponent<Text>().text;
 
+	// Each question as the player meets it: the clock starts 15 s after it is shown, then the right answer.
+	void JawabBenar(int kali) { for (int i = 0; i < kali; i++) Main("15", "resposta " + HurufBenar(), "5"); }
+
 	[Fact]
 	public void Start_DrawsAQuestionShufflesItsOptionsAndReadsTheMenuSettings()
 	{
@@ -40,11 +43,25 @@ public class ResponderTests
 		Assert.True(soal >= 0);
 		string[] pilihanSoal = { r.arrayPilihanA[soal], r.arrayPilihanB[soal], r.arrayPilihanC[soal], r.arrayPilihanD[soal] };
 		Assert.Equal(pilihanSoal.OrderBy(p => p), huruf.Select(h => Pilihan(h).text).OrderBy(p => p));
-		Assert.StartsWith("Pertanyaan ", r.infoPertanyaan.text);
+		Assert.Equal("Pertanyaan 1 dari 15 pertanyaan", r.infoPertanyaan.text);
 		Assert.Equal("karakter peserta 2", GameObject.Find("badanPemain").GetComponent<Image>().sprite.name);
 		Assert.False(r.GetComponent<AudioSource>().isPlaying);
 		Assert.StartsWith("chart_" + HurufBenar().ToLower() + "_", r.imgBantuanAsk.GetComponent<Image>().sprite.name);
 		Assert.StartsWith("phonefrend", r.imgBantuanPhone.GetComponent<Image>().sprite.name);
+	}
+
+	[Fact]
+	public void ReadyDialog_YesAnnouncesThePrizeAndStartsTheClockNoOpensTheExitPanel()
+	{
+		adegan.Mulai();
+		Main("btnJawabSiapYes", "14");
+		Assert.Equal("Pertanyaan untuk hadiah Rp.50.000", TeksHost());
+		Assert.False(r.timerIsActive);
+		Main("1");
+		Assert.True(r.timerIsActive);
+
+		Main("btnJawabSiapNo");
+		Assert.True(r.panelKeluar.activeSelf);
 	}
 
 	[Fact]
@@ -96,6 +113,40 @@ public class ResponderTests
 		Main("3");
 		Assert.False(r.panelKoreksiSalahGO.activeSelf);
 		Assert.True(r.panelMainLagi.activeSelf);
+	}
+
+	[Fact]
+	public void WinningTheRound_AsksAllFifteenLevelsAndSavesTheScore()
+	{
+		PlayerPrefs.SetInt("idTema", 3);
+		adegan.Mulai();
+		Main("btnJawabSiapYes");
+		JawabBenar(14);
+		Assert.Equal("Pertanyaan 15 dari 15 pertanyaan", r.infoPertanyaan.text);
+		Assert.False(r.panelJuara.activeSelf);
+
+		JawabBenar(1);
+		Assert.True(r.panelJuara.activeSelf);
+		Assert.Equal(10, PlayerPrefs.GetInt("angkaHasil3"));
+		Assert.Equal(15, PlayerPrefs.GetInt("acertos3"));
+		Assert.Equal(15, PlayerPrefs.GetInt("acertosTemp3"));
+		Main("60");
+		Assert.False(r.panelWaktuHabis.activeSelf);
+	}
+
+	[Fact]
+	public void RoundAfterALostOne_CountsOnlyItsOwnAnswers()
+	{
+		adegan.Mulai();
+		Main("btnJawabSiapYes");
+		JawabBenar(1);
+		Main("15", "resposta " + HurufSalah(), "5", "mainLagi");
+		Assert.Equal("Pertanyaan 1 dari 15 pertanyaan", r.infoPertanyaan.text);
+
+		Main("btnJawabSiapYes");
+		JawabBenar(15);
+		Assert.Equal(10, PlayerPrefs.GetInt("angkaHasilTemp0"));
+		Assert.Equal(15, PlayerPrefs.GetInt("acertosTemp0"));
 	}
 
 	[Fact]
