@@ -500,6 +500,9 @@ public partial class Responder : MonoBehaviour
 			pertanyaan.GetComponent<AudioSource> ().Stop ();
 		}
 		//TIMER
+		// The new round's clock waits for its ready dialog, as at the start.
+		timerIsActive = false;
+		if (timerCallPrend != null) StopCoroutine(timerCallPrend);
 		circularSilder.fillAmount = 0;
 		circularSilder.fillAmount += Time.deltaTime / myTimerSlider;
 		myTimerUtama = 30.0f;

@@ -130,6 +130,7 @@ public partial class Responder : MonoBehaviour {
 	//call
 	public Text textPersenCall;
 	public Text textJawabanCall;
+	private Coroutine timerCallPrend;
 
 	//music 
 	private int statusMusic;
@@ -332,6 +333,8 @@ public partial class Responder : MonoBehaviour {
 	
 	public void resposta (string alternativa)
     {
+		// An answer ends phone a friend's pause: its pending restart of the clock is dropped.
+		if (timerCallPrend != null) StopCoroutine(timerCallPrend);
 		if(alternativa == "A")
 		{
 			 if(statusMusic == 0)
@@ -782,13 +785,13 @@ public partial class Responder : MonoBehaviour {
         textJawabanCall.text = string.Empty + pilihanku1 + string.Empty;
 
 		timerIsActive = false;
-		StartCoroutine(ieTimerActiveCallPrend());
+		timerCallPrend = StartCoroutine(ieTimerActiveCallPrend());
 		
 	}
 	IEnumerator ieTimerActiveCallPrend()
 	{
 		// Phone a friend pauses the countdown for 10 seconds. CallFrendsClose also restarts it, so
-		// whichever happens first resumes the timer.
+		// whichever happens first resumes the timer; an answer or a new round first drops this.
 		yield return new WaitForSeconds(10f); 
             timerIsActive = true;
 	}

@@ -63,6 +63,8 @@ namespace UnityEngine
 			return coroutine;
 		}
 
+		public void StopCoroutine(Coroutine routine) { coroutines.Remove(routine); }
+
 		// Called by the host once a frame: each routine whose wait has run out goes on to its next yield.
 		public void ResumeCoroutines()
 		{

@@ -194,6 +194,9 @@ public class ResponderTests
 		Main("CallFrends", "1", "CallFrendsClose");
 		Assert.True(r.timerIsActive);
 		Assert.Equal("phone_friend_out", GameObject.Find("PhoneFriends").GetComponent<Animator>().trigger);
+
+		Main("resposta " + HurufSalah(), "40");
+		Assert.False(r.panelWaktuHabis.activeSelf);
 	}
 
 	[Fact]
@@ -220,11 +223,14 @@ public class ResponderTests
 	public void ExitPanel_ContinuesWithANewRoundOrGoesBackToTheMenu()
 	{
 		adegan.Mulai();
-		Main("keluar");
+		Main("btnJawabSiapYes", "15", "keluar");
 		Assert.True(r.panelKeluar.activeSelf);
-		Main("lanjut");
+		Main("lanjut", "31");
 		Assert.False(r.panelKeluar.activeSelf);
 		Assert.Equal("Pertanyaan untuk hadiah Rp.50.000", TeksHost());
+		Assert.False(r.panelWaktuHabis.activeSelf);
+		Main("btnJawabSiapYes", "15", "CallFrends", "keluar", "lanjut", "45");
+		Assert.False(r.panelWaktuHabis.activeSelf);
 
 		Main("kembaliMenu", "1");
 		Assert.DoesNotContain("Application.LoadLevel", keluaran.ToString());
