@@ -256,10 +256,9 @@ public partial class Responder : MonoBehaviour {
             myTimerUtama -= Time.deltaTime;
             timerText.text = myTimerUtama.ToString("f0");
 
-            // The seconds label is rounded with "f0", so it reads "10" for roughly the whole
-            // second from 10.5 down to 9.5 and timesound runs on every frame in that window, not
-            // once.
-            if (myTimerUtama.ToString("f0") == "10")
+            // The seconds label is rounded with "f0", so it reads "10" for the whole second from
+            // 10.5 down to 9.5; timesound runs once, on the frame whose previous label was not "10".
+            if (myTimerUtama.ToString("f0") == "10" && (myTimerUtama + Time.deltaTime).ToString("f0") != "10")
             {
                 timesound();
                 Debug.Log("detik 10");
@@ -272,10 +271,9 @@ public partial class Responder : MonoBehaviour {
                 timerIsActive = false;
             }
 
-            // "f0" rounds, so "0" already shows once fewer than 0.5 seconds remain; waktuHabis can
-            // fire before the clamp above. After the clamp timerIsActive is false, so this is the
-            // last frame it can be called from.
-            if (myTimerUtama.ToString("f0") == "0")
+            // "f0" rounds, so "0" already shows once fewer than 0.5 seconds remain; waktuHabis runs
+            // once, on the frame the label turns to "0".
+            if (myTimerUtama.ToString("f0") == "0" && (myTimerUtama + Time.deltaTime).ToString("f0") != "0")
             {
                 waktuHabis();
             }
