@@ -256,12 +256,12 @@ public partial class Responder : MonoBehaviour
 		{
 		// Reaching level 1 also resets the shown prize to nothing won.
 		case 1:
-			btnLevel1.image.color = Color.red;
+			btnLevel1.image.color = new Color32 (0, 216, 61, 255);
 			txtHadiah.text = "Rp.0";
 
 			break;
 		case 2:
-			btnLevel2.image.color = Color.green;
+			btnLevel2.image.color = Color.yellow;
 			break;
 		case 3:
 			btnLevel3.image.color = Color.yellow;

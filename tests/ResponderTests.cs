@@ -94,7 +94,7 @@ public class ResponderTests
 		Main("3");
 		Assert.False(r.panelKoreksi.activeSelf);
 		Assert.NotEqual(Color.green, Tombol(benar).image.color);
-		Assert.Equal(Color.green, r.btnLevel2.image.color);
+		Assert.Equal(Color.yellow, r.btnLevel2.image.color);
 		Assert.Equal("Pertanyaan untuk hadiah Rp.125.000", TeksHost());
 	}
 
