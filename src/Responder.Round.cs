@@ -119,22 +119,22 @@ public partial class Responder : MonoBehaviour
 		// keeping every option whose text differs from pilihanku1. With four distinct answers it
 		// holds exactly three entries.
 		list= new System.Collections.Generic.List<string>();
-		if(pilihanA.GetComponent<Text> ().text.ToString () != pilihanku1){
-			list.Add(pilihanA.GetComponent<Text>().text.ToString ());
+		if(pilihanA.text != pilihanku1){
+			list.Add(pilihanA.text);
 		}
 		
-		if(pilihanB.GetComponent<Text> ().text.ToString () != pilihanku1){
-			list.Add(pilihanB.GetComponent<Text>().text.ToString ());
-		}
-		
-		
-		if(pilihanC.GetComponent<Text> ().text.ToString () != pilihanku1){
-			list.Add(pilihanC.GetComponent<Text>().text.ToString ());
+		if(pilihanB.text != pilihanku1){
+			list.Add(pilihanB.text);
 		}
 		
 		
-		if(pilihanD.GetComponent<Text> ().text.ToString () != pilihanku1){
-			list.Add(pilihanD.GetComponent<Text>().text.ToString ());
+		if(pilihanC.text != pilihanku1){
+			list.Add(pilihanC.text);
+		}
+		
+		
+		if(pilihanD.text != pilihanku1){
+			list.Add(pilihanD.text);
 		}
 
 
@@ -202,13 +202,13 @@ public partial class Responder : MonoBehaviour
 			// The chart name follows whichever button now shows pilihanku1, so this must run after
 			// the texts above are assigned. If no button matches, strSpriteGrafik keeps its
 			// previous value.
-			if (pilihanA.GetComponent<Text> ().text.ToString () == pilihanku1) {
+			if (pilihanA.text == pilihanku1) {
 				strSpriteGrafik = "chart_a_1"; 
-			}else if(pilihanB.GetComponent<Text> ().text.ToString () == pilihanku1){
+			}else if(pilihanB.text == pilihanku1){
 				strSpriteGrafik = "chart_b_1"; 
-			}else if(pilihanC.GetComponent<Text> ().text.ToString () == pilihanku1){
+			}else if(pilihanC.text == pilihanku1){
 				strSpriteGrafik = "chart_c_1"; 
-			}else if(pilihanD.GetComponent<Text> ().text.ToString () == pilihanku1){
+			}else if(pilihanD.text == pilihanku1){
 				strSpriteGrafik = "chart_d_1"; 
 			}
 
@@ -221,13 +221,13 @@ public partial class Responder : MonoBehaviour
 			
 			break;
 		case 2:
-			if (pilihanA.GetComponent<Text> ().text.ToString () == pilihanku1) {
+			if (pilihanA.text == pilihanku1) {
 				strSpriteGrafik = "chart_a_2"; 
-			}else if(pilihanB.GetComponent<Text> ().text.ToString () == pilihanku1){
+			}else if(pilihanB.text == pilihanku1){
 				strSpriteGrafik = "chart_b_2"; 
-			}else if(pilihanC.GetComponent<Text> ().text.ToString () == pilihanku1){
+			}else if(pilihanC.text == pilihanku1){
 				strSpriteGrafik = "chart_c_2"; 
-			}else if(pilihanD.GetComponent<Text> ().text.ToString () == pilihanku1){
+			}else if(pilihanD.text == pilihanku1){
 				strSpriteGrafik = "chart_d_2"; 
 			}
 			

@@ -402,13 +402,13 @@ public partial class Responder : MonoBehaviour {
     IEnumerator WaitAndShootA ()
     {
 		yield return new WaitForSeconds (2f);
-		Debug.Log (pilihanA.GetComponent<Text> ().text.ToString ());
+		Debug.Log (pilihanA.text);
 		Debug.Log (pilihanku1 );
 
 		emptyObject.SetActive(false);
 		// Correctness is judged by comparing the button's displayed text with pilihanku1. Any
 		// change to how options are shown, such as formatting, breaks this match.
-		if (pilihanA.GetComponent<Text> ().text.ToString () == pilihanku1) {
+		if (pilihanA.text == pilihanku1) {
 			acertos++;
 			panelKoreksi.SetActive (true);
 			imgBenar.SetActive (true);
@@ -431,15 +431,15 @@ public partial class Responder : MonoBehaviour {
 		{
 			// On a wrong answer this marks whichever remaining button holds the correct text in
 			// green; if none matches, nothing is marked.
-			if (pilihanB.GetComponent<Text> ().text.ToString () == pilihanku1) 
+			if (pilihanB.text == pilihanku1) 
 			{
 				btnB.image.color = Color.green;
 			} 
-			else if (pilihanC.GetComponent<Text> ().text.ToString () == pilihanku1) 
+			else if (pilihanC.text == pilihanku1) 
 			{
 				btnC.image.color = Color.green;
 			}
-			else if(pilihanD.GetComponent<Text> ().text.ToString() == pilihanku1)
+			else if(pilihanD.text == pilihanku1)
 			{
 				btnD.image.color = Color.green;
 			}
@@ -471,12 +471,12 @@ public partial class Responder : MonoBehaviour {
 		
 		
 		yield return new WaitForSeconds (2f);
-		Debug.Log (pilihanB.GetComponent<Text> ().text.ToString ());
+		Debug.Log (pilihanB.text);
 		Debug.Log (pilihanku1 );
 
 		
 		emptyObject.SetActive(false);
-		if (pilihanB.GetComponent<Text> ().text.ToString () == pilihanku1) {
+		if (pilihanB.text == pilihanku1) {
 			acertos++;
 			panelKoreksi.SetActive (true);
 			imgBenar.SetActive (true);
@@ -495,15 +495,15 @@ public partial class Responder : MonoBehaviour {
 		} 
 		else
 		{
-			if (pilihanA.GetComponent<Text> ().text.ToString () == pilihanku1) 
+			if (pilihanA.text == pilihanku1) 
 			{
 				btnA.image.color = Color.green;
 			} 
-			else if (pilihanC.GetComponent<Text> ().text.ToString () == pilihanku1) 
+			else if (pilihanC.text == pilihanku1) 
 			{
 				btnC.image.color = Color.green;
 			}
-			else if(pilihanD.GetComponent<Text> ().text.ToString() == pilihanku1)
+			else if(pilihanD.text == pilihanku1)
 			{
 				btnD.image.color = Color.green;
 			}
@@ -525,12 +525,12 @@ public partial class Responder : MonoBehaviour {
 		
 		
 		yield return new WaitForSeconds (2f);
-		Debug.Log (pilihanC.GetComponent<Text> ().text.ToString ());
+		Debug.Log (pilihanC.text);
 		Debug.Log (pilihanku1 );
 
 		
 		emptyObject.SetActive(false);
-		if (pilihanC.GetComponent<Text> ().text.ToString () == pilihanku1) {
+		if (pilihanC.text == pilihanku1) {
 			acertos++;
 			panelKoreksi.SetActive (true);
 			imgBenar.SetActive (true);
@@ -549,15 +549,15 @@ public partial class Responder : MonoBehaviour {
 		} 
 		else
 		{
-			if (pilihanA.GetComponent<Text> ().text.ToString () == pilihanku1) 
+			if (pilihanA.text == pilihanku1) 
 			{
 				btnA.image.color = Color.green;
 			} 
-			else if (pilihanB.GetComponent<Text> ().text.ToString () == pilihanku1) 
+			else if (pilihanB.text == pilihanku1) 
 			{
 				btnB.image.color = Color.green;
 			}
-			else if(pilihanD.GetComponent<Text> ().text.ToString() == pilihanku1)
+			else if(pilihanD.text == pilihanku1)
 			{
 				btnD.image.color = Color.green;
 			}
@@ -579,11 +579,11 @@ public partial class Responder : MonoBehaviour {
     {
 		
 		yield return new WaitForSeconds (2f);
-		Debug.Log (pilihanD.GetComponent<Text> ().text.ToString ());
+		Debug.Log (pilihanD.text);
 		Debug.Log (pilihanku1 );
 
 		emptyObject.SetActive(false);
-		if (pilihanD.GetComponent<Text> ().text.ToString () == pilihanku1) {
+		if (pilihanD.text == pilihanku1) {
 			acertos++;
 			panelKoreksi.SetActive (true);
 			imgBenar.SetActive (true);
@@ -602,15 +602,15 @@ public partial class Responder : MonoBehaviour {
 		} 
 		else
 		{
-			if (pilihanA.GetComponent<Text> ().text.ToString () == pilihanku1) 
+			if (pilihanA.text == pilihanku1) 
 			{
 				 btnA.image.color = Color.green;
 			} 
-			else if (pilihanB.GetComponent<Text> ().text.ToString () == pilihanku1) 
+			else if (pilihanB.text == pilihanku1) 
 			{
 				btnB.image.color = Color.green;
 			}
-			else if(pilihanC.GetComponent<Text> ().text.ToString() == pilihanku1)
+			else if(pilihanC.text == pilihanku1)
 			{
 				btnC.image.color = Color.green;
 			}
@@ -645,24 +645,23 @@ public partial class Responder : MonoBehaviour {
 
 		// Blanks every option that is neither the correct answer nor the single kept wrong answer
 		// salahPilihan, leaving two. The comparison is on displayed text, so two options with
-		// identical text would both be kept or both cleared. A single & evaluates both sides,
-		// which is harmless here.
-		if(pilihanA.GetComponent<Text> ().text.ToString() !=  pilihanku1 & pilihanA.GetComponent<Text>().text.ToString() != salahPilihan  )
+		// identical text would both be kept or both cleared.
+		if(pilihanA.text !=  pilihanku1 && pilihanA.text != salahPilihan  )
         {
             pilihanA.text = string.Empty;
             btnA.interactable = false;
         }
-        if(pilihanB.GetComponent<Text> ().text.ToString() !=  pilihanku1 & pilihanB.GetComponent<Text>().text.ToString() != salahPilihan )
+        if(pilihanB.text !=  pilihanku1 && pilihanB.text != salahPilihan )
         {
             pilihanB.text = string.Empty;
             btnB.interactable = false;
         }
-        if(pilihanC.GetComponent<Text> ().text.ToString() !=  pilihanku1 & pilihanC.GetComponent<Text>().text.ToString() != salahPilihan  )
+        if(pilihanC.text !=  pilihanku1 && pilihanC.text != salahPilihan  )
         {
             pilihanC.text = string.Empty;
             btnC.interactable = false;
         }
-        if(pilihanD.GetComponent<Text> ().text.ToString() !=  pilihanku1 & pilihanD.GetComponent<Text> ().text.ToString() != salahPilihan )
+        if(pilihanD.text !=  pilihanku1 && pilihanD.text != salahPilihan )
         {
             pilihanD.text = string.Empty;
             btnD.interactable = false;
