@@ -66,11 +66,11 @@ public partial class Responder : MonoBehaviour
 			inisiasiListSalah();//ini adalah fungsi menentukan salah satu pilihan yang salah
 
 			// Random.Range with ints excludes the upper bound, so this picks 0, 1 or 2, one of the
-			// three wrong options kept in list. If two options share the correct text, the list
+			// three wrong options kept in listSalah. If two options share the correct text, the list
 			// has fewer than three entries and this index can run past its end.
 			idnumSalah = Random.Range (0, 3);//adalah random pilihan yang salah mana yang di informasikan
 
-			salahPilihan = list[idnumSalah];
+			salahPilihan = listSalah[idnumSalah];
 
 		} else { //kalo pertanyaan sudah habis
 
@@ -118,23 +118,23 @@ public partial class Responder : MonoBehaviour
 		// Builds a fresh list each question from the option texts as shown after shuffling,
 		// keeping every option whose text differs from pilihanku1. With four distinct answers it
 		// holds exactly three entries.
-		list= new System.Collections.Generic.List<string>();
+		listSalah= new List<string>();
 		if(pilihanA.text != pilihanku1){
-			list.Add(pilihanA.text);
+			listSalah.Add(pilihanA.text);
 		}
 		
 		if(pilihanB.text != pilihanku1){
-			list.Add(pilihanB.text);
+			listSalah.Add(pilihanB.text);
 		}
 		
 		
 		if(pilihanC.text != pilihanku1){
-			list.Add(pilihanC.text);
+			listSalah.Add(pilihanC.text);
 		}
 		
 		
 		if(pilihanD.text != pilihanku1){
-			list.Add(pilihanD.text);
+			listSalah.Add(pilihanD.text);
 		}
 
 
@@ -534,7 +534,7 @@ public partial class Responder : MonoBehaviour
 		// distinct wrong answers.
 		idnumSalah = Random.Range (0, 3);//adalah random pilihan yang salah mana yang di informasikan
 		
-		salahPilihan = list[idnumSalah];
+		salahPilihan = listSalah[idnumSalah];
 		
 		panelMainLagi.SetActive(false);
 		panelWaktuHabis.SetActive(false);

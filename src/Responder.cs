@@ -115,7 +115,7 @@ public partial class Responder : MonoBehaviour {
 	private int idnumSalah;
 	private int altPilihku;
 
-	private System.Collections.Generic.List<string> list;
+	private List<string> listSalah;
 
 	//ask
 	public Text TextAsk1;
@@ -218,10 +218,10 @@ public partial class Responder : MonoBehaviour {
 		// question's options.
 		acakpilihan ();
 		inisiasiListSalah ();
-		// Picks one of the three wrong answers in list (indices 0..2) to survive the fifty-fifty
-		// lifeline. list must be filled by inisiasiListSalah first.
+		// Picks one of the three wrong answers in listSalah (indices 0..2) to survive the fifty-fifty
+		// lifeline. listSalah must be filled by inisiasiListSalah first.
 		idnumSalah = UnityEngine.Random.Range (0, 3);
-		salahPilihan = list[idnumSalah];
+		salahPilihan = listSalah[idnumSalah];
 		infoPertanyaan.text = "Pertanyaan " + idPertanyaan.ToString ()+" dari "+jmlPertanyaan.ToString()+" pertanyaan";
 
 		badanPemainGO = GameObject.Find("badanPemain") ;
@@ -640,7 +640,7 @@ public partial class Responder : MonoBehaviour {
 
         btnLimapuluh.interactable = false;
         btnLimapuluh_close.SetActive(true);
-        Debug.Log(list[0]+" "+list[1]+" "+list[2]+"");
+        Debug.Log(listSalah[0]+" "+listSalah[1]+" "+listSalah[2]+"");
         Debug.Log(salahPilihan);
 
 		// Blanks every option that is neither the correct answer nor the single kept wrong answer
@@ -680,29 +680,29 @@ public partial class Responder : MonoBehaviour {
 		emptyObject.SetActive(true);
         btnAskAudience.interactable = false;
         btnAskAudience_close.SetActive(true);
-        Debug.Log(list[0]+" "+list[1]+" "+list[2]+"");
+        Debug.Log(listSalah[0]+" "+listSalah[1]+" "+listSalah[2]+"");
         TextAsk1.text = string.Empty + pilihanku1 +string.Empty;
         // UnityEngine.Random.Range with ints excludes the maximum, so this gives 0, 1 or 2,
         // matching the three branches below.
         int optionAudience = UnityEngine.Random.Range(0, 3);
         if(optionAudience == 0)
         {
-            TextAsk2.text= list[0];
-            TextAsk3.text= list[1];
-            TextAsk4.text= list[2];
+            TextAsk2.text= listSalah[0];
+            TextAsk3.text= listSalah[1];
+            TextAsk4.text= listSalah[2];
         }
         else if(optionAudience == 1)
         {
-            TextAsk2.text= list[1];
-            TextAsk3.text= list[0];
-            TextAsk4.text= list[2];
+            TextAsk2.text= listSalah[1];
+            TextAsk3.text= listSalah[0];
+            TextAsk4.text= listSalah[2];
         }
         else if(optionAudience == 2)
         {
 
-            TextAsk2.text= list[2];
-            TextAsk3.text= list[1];
-            TextAsk4.text= list[0];
+            TextAsk2.text= listSalah[2];
+            TextAsk3.text= listSalah[1];
+            TextAsk4.text= listSalah[0];
         }
 
         int randomA = 0;
