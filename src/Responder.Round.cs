@@ -580,9 +580,9 @@ public partial class Responder : MonoBehaviour
 		btnAskAudience.interactable = true;
 		
 		if (statusMusic == 0) {
-			this.gameObject.GetComponent<AudioSource>().Play();
+			GetComponent<AudioSource>().Play();
 		} else {
-			this.gameObject.GetComponent<AudioSource>().Stop();
+			GetComponent<AudioSource>().Stop();
 		}
 		// The interstitial is shown one second later, and the host animation and the next ad
 		// request follow two seconds after that.
@@ -633,9 +633,9 @@ public partial class Responder : MonoBehaviour
 
 		// Same rule: panel sound plays only when statusMusic is 0.
 		if (statusMusic == 0) {
-			this.panelKeluar.GetComponent<AudioSource> ().Play ();
+			panelKeluar.GetComponent<AudioSource> ().Play ();
 		} else {
-			this.panelKeluar.GetComponent<AudioSource> ().Stop ();
+			panelKeluar.GetComponent<AudioSource> ().Stop ();
 		}
 	}//end of keluar
 

@@ -210,7 +210,7 @@ public partial class Responder : MonoBehaviour {
 
 		circularSilder.fillAmount = 0;
 		// pertanyaanku must already be set by inisiasi above, or the question text shows empty.
-		pertanyaan.text = string.Empty + pertanyaanku + string.Empty;
+		pertanyaan.text = pertanyaanku;
 		//alt pilihan random
 		altPilihku = UnityEngine.Random.Range (1, 7);
 		 Debug.Log("alt pilihku =" +altPilihku+ "" );
@@ -222,7 +222,7 @@ public partial class Responder : MonoBehaviour {
 		// lifeline. listSalah must be filled by inisiasiListSalah first.
 		idnumSalah = UnityEngine.Random.Range (0, 3);
 		salahPilihan = listSalah[idnumSalah];
-		infoPertanyaan.text = "Pertanyaan " + idPertanyaan.ToString ()+" dari "+jmlPertanyaan.ToString()+" pertanyaan";
+		infoPertanyaan.text = "Pertanyaan " + idPertanyaan+" dari "+jmlPertanyaan+" pertanyaan";
 
 		badanPemainGO = GameObject.Find("badanPemain") ;
 		playprefPemain = PlayerPrefs.GetInt("pemainPrefs");
@@ -681,7 +681,7 @@ public partial class Responder : MonoBehaviour {
         btnAskAudience.interactable = false;
         btnAskAudience_close.SetActive(true);
         Debug.Log(listSalah[0]+" "+listSalah[1]+" "+listSalah[2]+"");
-        TextAsk1.text = string.Empty + pilihanku1 +string.Empty;
+        TextAsk1.text = pilihanku1;
         // UnityEngine.Random.Range with ints excludes the maximum, so this gives 0, 1 or 2,
         // matching the three branches below.
         int optionAudience = UnityEngine.Random.Range(0, 3);
@@ -779,7 +779,7 @@ public partial class Responder : MonoBehaviour {
 		// always names the correct answer, pilihanku1.
 		int persenCallPrend = UnityEngine.Random.Range(60, 100);
 		textPersenCall.text = persenCallPrend.ToString()+"%";
-        textJawabanCall.text = string.Empty + pilihanku1 + string.Empty;
+        textJawabanCall.text = pilihanku1;
 
 		timerIsActive = false;
 		timerCallPrend = StartCoroutine(ieTimerActiveCallPrend());
