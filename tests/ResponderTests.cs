@@ -1,4 +1,4 @@
-// The jobs of the game screen, played through the example's scene as the host joins it. The right
+// What the game screen does, played through the example's scene as the host joins it. The right
 // option is found by its text, never by a fixed letter.
 using System;
 using System.IO;
